@@ -15,9 +15,7 @@ namespace DNSTools
             // here.
             if (m_EFEnrollProgressDelegate != null)
             {
-                // The casts change nothing at runtime; short and Int16, string and String are the
-                // same types, so arguments reach the handler as they arrived.
-                m_EFEnrollProgressDelegate((global::System.Int16)a, (global::System.String)b);
+                m_EFEnrollProgressDelegate(a, b);
             }
             else
             {
@@ -28,7 +26,7 @@ namespace DNSTools
         {
             if (m_AcoProgressDelegate != null)
             {
-                m_AcoProgressDelegate((global::System.Int16)a, (global::System.String)b);
+                m_AcoProgressDelegate(a, b);
             }
             else
             {
@@ -50,7 +48,7 @@ namespace DNSTools
         {
             if (m_VocBldrProgressDelegate != null)
             {
-                m_VocBldrProgressDelegate((global::System.Int16)a, (global::System.String)b);
+                m_VocBldrProgressDelegate(a, b);
             }
             else
             {
@@ -64,7 +62,7 @@ namespace DNSTools
         {
             if (m_VocBldrFinishedDelegate != null)
             {
-                m_VocBldrFinishedDelegate((global::System.Boolean)a);
+                m_VocBldrFinishedDelegate(a);
             }
             else
             {
@@ -86,7 +84,7 @@ namespace DNSTools
         {
             if (m_LmoProgressDelegate != null)
             {
-                m_LmoProgressDelegate((global::System.Int16)a, (global::System.String)b);
+                m_LmoProgressDelegate(a, b);
             }
             else
             {
@@ -97,7 +95,7 @@ namespace DNSTools
         {
             if (m_LmoFinishedDelegate != null)
             {
-                m_LmoFinishedDelegate((global::System.Boolean)a);
+                m_LmoFinishedDelegate(a);
             }
             else
             {
@@ -108,7 +106,7 @@ namespace DNSTools
         {
             if (m_UpgradeProgressDelegate != null)
             {
-                m_UpgradeProgressDelegate((global::System.Int16)a, (global::System.String)b);
+                m_UpgradeProgressDelegate(a, b);
             }
             else
             {
@@ -143,7 +141,7 @@ namespace DNSTools
         {
             if (m_ProgressDelegate != null)
             {
-                m_ProgressDelegate((global::System.Int16)a, (global::System.String)b);
+                m_ProgressDelegate(a, b);
             }
             else
             {
@@ -169,7 +167,7 @@ namespace DNSTools
         {
             if (m_ProcessingFailedDelegate != null)
             {
-                m_ProcessingFailedDelegate((global::System.Int32)a, (global::System.Int32)b);
+                m_ProcessingFailedDelegate(a, b);
             }
             else
             {
@@ -180,7 +178,7 @@ namespace DNSTools
         {
             if (m_OnWarningDelegate != null)
             {
-                m_OnWarningDelegate((global::System.String)a);
+                m_OnWarningDelegate(a);
             }
             else
             {
